@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public class RD_Think : MonoBehaviour {
+
+	private int count_rd;
+	private int _rd;
+	public List<GameObject> Think = new List<GameObject>();
+	public RD_Think()
+	{
+	}
+
+
+	/// <summary>
+	/// Static, so the indices already shown are shared by every RD_Think.
+	/// </summary>
+	static public List<int> num = new List<int>();
+	void Start () {
+		Invoke ("RanDom_Think",2f);
+	}
+
+	void Update () {
+	
+	}
+
+	/// <summary>
+	/// Picks an index not in num, shows only that entry and hides the rest.
+	/// </summary>
+	public void RanDom_Think()
+	{
+		do{
+			_rd = Random.Range(0,Think.Count);
+		}while(num.Contains(_rd));
+			num.Add(_rd);
+			
+		for(int q = 0;q<Think.Count;q++)
+		{
+			if(q==_rd)
+				{
+					Think[q].SetActive(true);
+				}
+				else{
+					Think[q].SetActive(false);
+				}
+			}
+	}
+
+	public void Close_Think()
+	{
+		for(int q = 0;q<Think.Count;q++)
+		{
+		 if(Think[q].activeSelf)
+		 {
+			 Think[q].SetActive(false);
+		 }
+		}
+	}
+
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class close_ads : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnMouseDown(){
+		// Find returns only active objects, so www must be active when clicked.
+		GameObject b = (GameObject)GameObject.Find("www");
+		b.SetActive(false);
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class like_and_rate : MonoBehaviour {
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	/// <summary>
+	/// The click sound comes from the shared normal_button object. Names other than btn_like and
+	/// btn_rate do nothing.
+	/// </summary>
+	void OnMouseDown(){
+		if (this.name == "btn_like"){
+			GameObject tre = (GameObject)GameObject.Find("normal_button");
+			tre.GetComponent<AudioSource>().Play();
+			Application.OpenURL ("https://www.facebook.com/examplepetstudio?fref=ts");
+		}
+		if (this.name == "btn_rate"){
+			GameObject tre = (GameObject)GameObject.Find("normal_button");
+			tre.GetComponent<AudioSource>().Play();
+			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.AliceWashPets");
+		}
+	}
+}
