@@ -12,7 +12,8 @@ public class RD_Think : MonoBehaviour {
 
 
 	/// <summary>
-	/// Static, so the indices already shown are shared by every RD_Think.
+	/// Static, so the indices already shown are shared by every RD_Think. Once it holds every
+	/// index, it is cleared and the choice starts over.
 	/// </summary>
 	static public List<int> num = new List<int>();
 	void Start () {
@@ -28,6 +29,8 @@ public class RD_Think : MonoBehaviour {
 	/// </summary>
 	public void RanDom_Think()
 	{
+		if(num.Count >= Think.Count)
+			num.Clear();
 		do{
 			_rd = Random.Range(0,Think.Count);
 		}while(num.Contains(_rd));
