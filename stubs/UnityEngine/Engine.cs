@@ -67,11 +67,11 @@ namespace UnityEngine
 			scenes[name]();
 			building = false;
 			Print("level " + name + " loaded");
-			foreach (GameObject go in objects.ToList())
+			foreach (GameObject go in objects.Where(go => go.transform.parent == null).ToList())
 			{
-				if (go.activeInHierarchy)
+				if (go.activeSelf)
 				{
-					Wake(go, false);
+					Wake(go);
 				}
 			}
 		}
@@ -178,7 +178,7 @@ namespace UnityEngine
 		/// Awake for the scripts of an object that has just become active, and of its active
 		/// children; each script wakes once.
 		/// </summary>
-		internal static void Wake(GameObject go, bool children = true)
+		internal static void Wake(GameObject go)
 		{
 			if (building)
 			{
@@ -191,10 +191,6 @@ namespace UnityEngine
 					behaviour.awoken = true;
 					Call(behaviour, "Awake");
 				}
-			}
-			if (!children)
-			{
-				return;
 			}
 			foreach (Transform child in go.transform)
 			{
