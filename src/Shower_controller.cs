@@ -40,9 +40,9 @@ public class Shower_controller : MonoBehaviour {
 			iTween.FadeTo (waterObject.gameObject, 1f, 1f);
 		}
 
-		// At aa 0.2, 0.5 and 0.8 the bubbles and dirt go to 0.7, 0.4 and 0.2, and the water goes
-		// to 0.2, 0.5 and 0.8.
-		if(Spa_controller.aa == 0.2f){
+		// As aa falls through 0.8, 0.5 and 0.2 the bubbles and dirt go to 0.7, 0.4 and 0.2, and the
+		// water goes to 0.2, 0.5 and 0.8.
+		if(Mathf.Approximately (Spa_controller.aa, 0.8f)){
 			iTween.FadeTo (other.gameObject, 0.7f, 1f);
 
 			GameObject dirtyObject = GameObject.Find ("a").transform.FindChild ("dirty").gameObject;
@@ -52,7 +52,7 @@ public class Shower_controller : MonoBehaviour {
 			iTween.FadeTo (waterObject.gameObject, 0.2f, 1f);
 		}
 
-		if (Spa_controller.aa == 0.5f) {
+		if (Mathf.Approximately (Spa_controller.aa, 0.5f)) {
 
 			iTween.FadeTo (other.gameObject, 0.4f, 1f);
 
@@ -63,7 +63,7 @@ public class Shower_controller : MonoBehaviour {
 			iTween.FadeTo (waterObject.gameObject, 0.5f, 1f);
 		}
 
-		if (Spa_controller.aa == 0.8f) {
+		if (Mathf.Approximately (Spa_controller.aa, 0.2f)) {
 
 			iTween.FadeTo (other.gameObject, 0.2f, 1f);
 

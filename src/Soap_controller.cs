@@ -38,15 +38,15 @@ public class Soap_controller : MonoBehaviour {
 			iTween.FadeTo (other.gameObject, 1f, 1f);
 		}
 
-		if(Spa_controller.aa == 0.2f){
+		if(Mathf.Approximately (Spa_controller.aa, 0.2f)){
 			iTween.FadeTo (other.gameObject, 0.3f, 1f);
 		}
 
-		if(Spa_controller.aa == 0.5f){
+		if(Mathf.Approximately (Spa_controller.aa, 0.5f)){
 			iTween.FadeTo (other.gameObject, 0.6f, 1f);
 		}
 
-		if(Spa_controller.aa == 0.8f){
+		if(Mathf.Approximately (Spa_controller.aa, 0.8f)){
 			iTween.FadeTo (other.gameObject, 0.9f, 1f);
 		}
 

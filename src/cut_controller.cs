@@ -26,12 +26,12 @@ public class cut_controller : MonoBehaviour
 			svp.GetComponent<AudioSource>().Play ();
 			
 			// Each touch of the ball adds 0.1 to the shared static progress aa; ten touches reach
-			// 1. It is static, so it persists across instances and reloads unless reset elsewhere.
+			// 1, and then aa goes back to 0 for the soap.
 			Spa_controller.aa += 0.1f;
 			Debug.Log (Spa_controller.aa);
 			if (Spa_controller.aa >= 1) 
 			{
-				Spa_controller.aa = 1f;
+				Spa_controller.aa = 0f;
 				
 				GetComponent<Collider2D>().enabled =false;
 				other.GetComponent<Collider2D>().enabled =false;
@@ -42,19 +42,17 @@ public class cut_controller : MonoBehaviour
 				Invoke ("a1", 1f);
 			}
 			
-			// Exact float comparisons; these fade steps only fire if the repeated 0.1 additions
-			// land exactly on the listed values.
-			if (Spa_controller.aa == .2f) 
+			if (Mathf.Approximately (Spa_controller.aa, .2f)) 
 			{
 				GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
 				iTween.FadeTo (germicide, 0.3f, 1);
 			}
-			if (Spa_controller.aa == .5f) 
+			if (Mathf.Approximately (Spa_controller.aa, .5f)) 
 			{
 				GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
 				iTween.FadeTo (germicide, 0.6f, 1);
 			}
-			if (Spa_controller.aa == .8f) 
+			if (Mathf.Approximately (Spa_controller.aa, .8f)) 
 			{
 				GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
 				iTween.FadeTo (germicide, 0.9f, 1);

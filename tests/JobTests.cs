@@ -121,6 +121,31 @@ public class JobTests : Play
 	}
 
 	[Fact]
+	public void Soap_and_shower_fade_in_steps_and_the_rabbit_soaps_ten_strokes_after_the_cotton_ball()
+	{
+		FirstStep("elina");
+		Do("click next", "wait 3.5", "drag soap bubbler_cat 8", "wait 1.1");
+		Assert.Equal(0.9f, Alpha("bubbler_cat"), 2);
+		Do("drag soap b", "drag soap bubbler_cat 2", "wait 5", "click next", "wait 3.5");
+		int[] strokes = { 2, 3, 3 };
+		float[] lather = { 0.7f, 0.4f, 0.2f }, water = { 0.2f, 0.5f, 0.8f };
+		for (int step = 0; step < 3; step++)
+		{
+			Do("drag shower b", "drag shower bubbler_cat " + strokes[step], "wait 1.1");
+			Assert.Equal(lather[step], Alpha("bubbler_cat"), 2);
+			Assert.Equal(lather[step], Alpha("dirty"), 2);
+			Assert.Equal(water[step], Alpha("water"), 2);
+		}
+		slectpet.check_elina = false;
+		Engine.Load("Title");
+		FirstStep("gabby");
+		Do("click next", "wait 3.5", "drag soap bubbler_rabbit 9", "wait 2");
+		Assert.True(On("bubbler_rabbit"));
+		Do("drag soap b", "drag soap bubbler_rabbit", "wait 5");
+		Done("true_2");
+	}
+
+	[Fact]
 	public void The_shower_runs_while_held_and_rinses_the_lather_off()
 	{
 		FirstStep("elina");

@@ -1,5 +1,5 @@
-// Stand-in of Unity's Camera, Input, Application, Random, Debug and WaitForSeconds, not Unity's
-// code.
+// Stand-in of Unity's Camera, Input, Application, Random, Mathf, Debug and WaitForSeconds, not
+// Unity's code.
 using System.Linq;
 
 namespace UnityEngine
@@ -66,6 +66,17 @@ namespace UnityEngine
 		public static int Range(int min, int max)
 		{
 			return max <= min ? min : random.Next(min, max);
+		}
+	}
+
+	public static class Mathf
+	{
+		/// <summary>
+		/// True when the two floats differ by less than a small tolerance, such as sums of 0.1f steps.
+		/// </summary>
+		public static bool Approximately(float a, float b)
+		{
+			return System.Math.Abs(a - b) < 1e-5f;
 		}
 	}
 
