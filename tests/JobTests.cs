@@ -121,7 +121,7 @@ public class JobTests : Play
 	}
 
 	[Fact]
-	public void Soap_and_shower_fade_in_steps_and_the_rabbit_soaps_ten_strokes_after_the_cotton_ball()
+	public void Soap_and_shower_fade_in_steps()
 	{
 		FirstStep("elina");
 		Do("click next", "wait 3.5", "drag soap bubbler_cat 8", "wait 1.1");
@@ -136,8 +136,11 @@ public class JobTests : Play
 			Assert.Equal(lather[step], Alpha("dirty"), 2);
 			Assert.Equal(water[step], Alpha("water"), 2);
 		}
-		slectpet.check_elina = false;
-		Engine.Load("Title");
+	}
+
+	[Fact]
+	public void The_rabbit_soaps_ten_strokes_after_the_cotton_ball()
+	{
 		FirstStep("gabby");
 		Do("click next", "wait 3.5", "drag soap bubbler_rabbit 9", "wait 2");
 		Assert.True(On("bubbler_rabbit"));
