@@ -1,7 +1,5 @@
 // Stand-in of Unity's Camera, Input, Application, Random, Mathf, Debug and WaitForSeconds, not
 // Unity's code.
-using System.Linq;
-
 namespace UnityEngine
 {
 	/// <summary>
