@@ -15,7 +15,7 @@ public class lb_drag : MonoBehaviour
 	{
 		// The scene must contain an object named "box". Without it, box stays null and every later
 		// box call throws.
-		box = (Spa_controller)GameObject.Find("box").GetComponent<Spa_controller>();
+		box = GameObject.Find("box").GetComponent<Spa_controller>();
 		target_old = this.transform.localPosition;
 	} 
 	void OnMouseDown()
@@ -100,7 +100,7 @@ public class lb_drag : MonoBehaviour
 		// dog goes to aerosol. With no matching flag, only Time and the scanner icon are hidden.
 		box.NV_controller_false("Time");
 		box.icon_controller_false("scanner");
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		if(slectpet.check_elina == true)
 		{
@@ -108,7 +108,7 @@ public class lb_drag : MonoBehaviour
 			box.icon_controller("Princers");
 			box.collider_controller("Princers");
 			box.collider_controller_false("box");
-			GameObject plate_2 = (GameObject)GameObject.Find("plate_2");
+			GameObject plate_2 = GameObject.Find("plate_2");
 			iTween.MoveTo(plate_2.gameObject,new Vector3(-1.3f,3.3f,0f),1f);
 		}
 		if(slectpet.check_harley == true)
@@ -117,7 +117,7 @@ public class lb_drag : MonoBehaviour
 			box.icon_controller("Princers");
 			box.collider_controller("Princers");
 			box.collider_controller_false("box");
-			GameObject plate_2 = (GameObject)GameObject.Find("plate_2");
+			GameObject plate_2 = GameObject.Find("plate_2");
 			iTween.MoveTo(plate_2.gameObject,new Vector3(-1.3f,3.3f,0f),1f);
 		}
 		if(slectpet.check_felix == true)
@@ -131,7 +131,7 @@ public class lb_drag : MonoBehaviour
 	//2// cát moi
 	void a2()
 	{
-		GameObject plate_2 = (GameObject)GameObject.Find("plate_2");
+		GameObject plate_2 = GameObject.Find("plate_2");
 		// Sends plate_2 back out to x = -6, undoing the slide-in from a1.
 		iTween.MoveTo(plate_2.gameObject,new Vector3(-6f,3.3f,0f),1f);
 		if(slectpet.check_elina == true)
@@ -143,7 +143,7 @@ public class lb_drag : MonoBehaviour
 			box.NV_controller_false("catch_bugs_bears");
 		}
 		box.icon_controller_false("Princers");
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		// Timeline from a2: note at +1.5 s, tick at +3 s, "next" at +4 s. That is 5 s after the
 		// release.
@@ -151,7 +151,7 @@ public class lb_drag : MonoBehaviour
 	}
 	void a3()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a4",1.5f);
 	}
@@ -159,7 +159,7 @@ public class lb_drag : MonoBehaviour
 	{
 		// GameObject.Find skips inactive objects, so the hidden tick is reached through note's
 		// transform, which also returns inactive children.
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_1").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_1").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(-1f,1.75f,0f),1f);
 		Invoke("a5" , 1f);
@@ -172,20 +172,20 @@ public class lb_drag : MonoBehaviour
 	//3 // xà phòng
 	void a6()
 	{
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("soap");
 		Invoke("a7",1f); 
 	}
 	void a7()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a8",1.5f);
 	}
 	void a8()
 	{
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_2").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_2").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(0.2f,1.75f,0f),1f);
 		Invoke("a9" , 1f);
@@ -197,20 +197,20 @@ public class lb_drag : MonoBehaviour
 	//4 // xịt nước
 	void a10()
 	{
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("shower");
 		Invoke("a11",1f); 
 	}
 	void a11()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a12",1.5f);
 	}
 	void a12()
 	{
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_3").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_3").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(1.38f,1.8f,0f),1f);
 		Invoke("a13" , 1f);
@@ -222,20 +222,20 @@ public class lb_drag : MonoBehaviour
 	//5// sấy khô
 	void a14()
 	{
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("dryer");
 		Invoke("a15",1f); 
 	}
 	void a15()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a16",1.5f);
 	}
 	void a16()
 	{
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_4").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_4").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(-0.99f,0.81f,0f),1f);
 		Invoke("a17" , 1f);
@@ -247,20 +247,20 @@ public class lb_drag : MonoBehaviour
 	//6 // cạo hông
 	void a18()
 	{
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("card");
 		Invoke("a19",1f); 
 	}
 	void a19()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a20",1.5f);
 	}
 	void a20()
 	{
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_5").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_5").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(0.2f,0.82f,0f),1f);
 		Invoke("a21" , 1f);
@@ -272,7 +272,7 @@ public class lb_drag : MonoBehaviour
 	//7 // đánh răng
 	void a22()
 	{
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("brush");
 		// Each pet hides its own object, and toothpaste is hidden for every pet. If no flag is
@@ -301,13 +301,13 @@ public class lb_drag : MonoBehaviour
 	}
 	void a23()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a24",1.5f);
 	}
 	void a24()
 	{
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_6").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_6").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(1.36f,0.82f,0f),1f);
 		Invoke("a25" , 1f);
@@ -319,7 +319,7 @@ public class lb_drag : MonoBehaviour
 	//8 // đánh vòng
 	void a26()
 	{
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("princer_cut");
 		// circle_cat is hidden whatever pet was chosen.
@@ -328,13 +328,13 @@ public class lb_drag : MonoBehaviour
 	}
 	void a27()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a28",1.5f);
 	}
 	void a28()
 	{
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_7").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_7").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(-0.97f,-0.2f,0f),1f);
 		Invoke("a29" , 1f);
@@ -346,7 +346,7 @@ public class lb_drag : MonoBehaviour
 	//9 // diệt bọ
 	void a30()
 	{
-		GameObject tre = (GameObject)GameObject.Find("cong_cu_bay_ra");
+		GameObject tre = GameObject.Find("cong_cu_bay_ra");
 		tre.GetComponent<AudioSource>().Play();
 		if (slectpet.check_felix == true)
 		{
@@ -359,7 +359,7 @@ public class lb_drag : MonoBehaviour
 	}
 	void a31()
 	{
-		GameObject note = (GameObject)GameObject.Find("note");
+		GameObject note = GameObject.Find("note");
 		iTween.MoveTo(note.gameObject,new Vector3(0f,0f,0f),1f);
 		Invoke("a32",1.5f);
 	}
@@ -367,7 +367,7 @@ public class lb_drag : MonoBehaviour
 	{
 		// Reuses true_1 at the same slot as a4, so the aerosol step and the tweezers step share
 		// the first tick.
-		GameObject true1 = (GameObject)GameObject.Find("note").transform.FindChild("true_1").gameObject;
+		GameObject true1 = GameObject.Find("note").transform.FindChild("true_1").gameObject;
 		true1.gameObject.SetActive(true);
 		iTween.MoveTo(true1.gameObject,new Vector3(-1f,1.75f,0f),1f);
 		Invoke("a33" , 1f);

@@ -17,12 +17,12 @@ public class like_and_rate : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown(){
 		if (this.name == "btn_like"){
-			GameObject tre = (GameObject)GameObject.Find("normal_button");
+			GameObject tre = GameObject.Find("normal_button");
 			tre.GetComponent<AudioSource>().Play();
 			Application.OpenURL ("https://www.facebook.com/examplepetstudio?fref=ts");
 		}
 		if (this.name == "btn_rate"){
-			GameObject tre = (GameObject)GameObject.Find("normal_button");
+			GameObject tre = GameObject.Find("normal_button");
 			tre.GetComponent<AudioSource>().Play();
 			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.AliceWashPets");
 		}

@@ -26,7 +26,7 @@ public class slectpet : MonoBehaviour {
 		if(this.name == "select_gabby")
 		{
 			check_gabby = true;
-			GameObject anh2 = (GameObject)GameObject.Find("intro_Tho");
+			GameObject anh2 = GameObject.Find("intro_Tho");
 			anh2.GetComponent<AudioSource>().Play();
 			// The scene loads 1 s later so the intro sound can start. Setting the flag before or
 			// after Invoke is equivalent, since a1 runs later.
@@ -34,21 +34,21 @@ public class slectpet : MonoBehaviour {
 		}
 		if(this.name == "select_elina")
 		{
-			GameObject anh5 = (GameObject)GameObject.Find("intro_Meo");
+			GameObject anh5 = GameObject.Find("intro_Meo");
 			anh5.GetComponent<AudioSource>().Play();
 			Invoke("a1",1f);
 			check_elina = true;
 		}
 		if(this.name == "select_felix")
 		{
-			GameObject anh11 = (GameObject)GameObject.Find("intro_Cho");
+			GameObject anh11 = GameObject.Find("intro_Cho");
 			anh11.GetComponent<AudioSource>().Play();
 			Invoke("a1",1f);
 			check_felix = true;
 		}
 		if(this.name == "select_harley")
 		{
-			GameObject anh13 = (GameObject)GameObject.Find("intro_Panda");
+			GameObject anh13 = GameObject.Find("intro_Panda");
 			anh13.GetComponent<AudioSource>().Play();
 			Invoke("a1",1f);
 			check_harley = true;
@@ -59,7 +59,7 @@ public class slectpet : MonoBehaviour {
 	{
 		Application.LoadLevel("Spa");
 		// LoadLevel finishes after this frame, so the tagged music object still exists to pause.
-		GameObject music = (GameObject)GameObject.FindGameObjectWithTag("music");
+		GameObject music = GameObject.FindGameObjectWithTag("music");
 		music.GetComponent<AudioSource>().Pause();
 	}
 }
