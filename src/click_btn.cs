@@ -184,15 +184,15 @@ public class click_btn : MonoBehaviour
 			GameObject skhac = GameObject.Find ("normal_button");
 			skhac.GetComponent<AudioSource>().Play ();
 			
-			GameObject bg_2 = GameObject.Find ("bg_3");
-			iTween.MoveTo (bg_2.gameObject, new Vector3(0, 0, 0 ) , 1) ;
+			GameObject bg_3 = GameObject.Find ("bg_3");
+			iTween.MoveTo (bg_3.gameObject, new Vector3(0, 0, 0 ) , 1) ;
 			
 			box.NV_controller_false ("tien_2");
 			
-			GameObject bg_4 = GameObject.Find ("bg_2");
+			GameObject bg_2 = GameObject.Find ("bg_2");
 			// A zero duration moves bg_2 out of view at once, so it does not show behind bg_3 as
 			// it slides in.
-			iTween.MoveTo (bg_4.gameObject, new Vector3(-10, 0, 0 ) , .0f) ;
+			iTween.MoveTo (bg_2.gameObject, new Vector3(-10, 0, 0 ) , .0f) ;
 			
 			GameObject germicide = GameObject.Find ("bg_3").transform.FindChild ("germicide").gameObject;
 			germicide.GetComponent<Animator> ().Play ("germicide");
@@ -206,8 +206,8 @@ public class click_btn : MonoBehaviour
 			GameObject skhac = GameObject.Find ("normal_button");
 			skhac.GetComponent<AudioSource>().Play ();
 			
-			GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
-			iTween.FadeTo (germicide, 0, 1);
+			GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
+			iTween.FadeTo (bong_lau, 0, 1);
 			
 			GameObject bg_3 = GameObject.Find ("bg_3");
 			// bg_3 leaves instantly while bg_2 slides back, returning to the first wound panel for
@@ -414,27 +414,27 @@ public class click_btn : MonoBehaviour
 	
 	void dr_2()
 	{
-		GameObject vt_cat= GameObject.Find ("a").transform.FindChild ("vt_dog").gameObject;
-		vt_cat.gameObject.SetActive (true);
-		iTween.ScaleTo (vt_cat.gameObject, new Vector3 (0.6f, 0.6f, 0), 1);
+		GameObject vt_dog= GameObject.Find ("a").transform.FindChild ("vt_dog").gameObject;
+		vt_dog.gameObject.SetActive (true);
+		iTween.ScaleTo (vt_dog.gameObject, new Vector3 (0.6f, 0.6f, 0), 1);
 		
 		Invoke ("cld_1", 1.5f);
 	}
 	
 	void dr_3()
 	{
-		GameObject vt_cat= GameObject.Find ("a").transform.FindChild ("vt_rabbit").gameObject;
-		vt_cat.gameObject.SetActive (true);
-		iTween.ScaleTo (vt_cat.gameObject, new Vector3 (0.6f, 0.6f, 0), 1);
+		GameObject vt_rabbit= GameObject.Find ("a").transform.FindChild ("vt_rabbit").gameObject;
+		vt_rabbit.gameObject.SetActive (true);
+		iTween.ScaleTo (vt_rabbit.gameObject, new Vector3 (0.6f, 0.6f, 0), 1);
 		
 		Invoke ("cld_1", 1.5f);
 	}
 	
 	void dr_4()
 	{
-		GameObject vt_cat= GameObject.Find ("a").transform.FindChild ("vt_bears").gameObject;
-		vt_cat.gameObject.SetActive (true);
-		iTween.ScaleTo (vt_cat.gameObject, new Vector3 (0.6f, 0.6f, 0), 1);
+		GameObject vt_bears= GameObject.Find ("a").transform.FindChild ("vt_bears").gameObject;
+		vt_bears.gameObject.SetActive (true);
+		iTween.ScaleTo (vt_bears.gameObject, new Vector3 (0.6f, 0.6f, 0), 1);
 		
 		Invoke ("cld_1", 1.5f);
 	}

@@ -36,26 +36,26 @@ public class cut_controller : MonoBehaviour
 				GetComponent<Collider2D>().enabled =false;
 				other.GetComponent<Collider2D>().enabled =false;
 				
-				GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
-				iTween.FadeTo (germicide, 1, 1);
+				GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
+				iTween.FadeTo (bong_lau, 1, 1);
 				
 				Invoke ("a1", 1f);
 			}
 			
 			if (Mathf.Approximately (Spa_controller.aa, .2f)) 
 			{
-				GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
-				iTween.FadeTo (germicide, 0.3f, 1);
+				GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
+				iTween.FadeTo (bong_lau, 0.3f, 1);
 			}
 			if (Mathf.Approximately (Spa_controller.aa, .5f)) 
 			{
-				GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
-				iTween.FadeTo (germicide, 0.6f, 1);
+				GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
+				iTween.FadeTo (bong_lau, 0.6f, 1);
 			}
 			if (Mathf.Approximately (Spa_controller.aa, .8f)) 
 			{
-				GameObject germicide = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
-				iTween.FadeTo (germicide, 0.9f, 1);
+				GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
+				iTween.FadeTo (bong_lau, 0.9f, 1);
 			}
 		}
 	
@@ -178,9 +178,9 @@ public class cut_controller : MonoBehaviour
 	
 	void a7()
 	{
-		GameObject cha_dung= GameObject.Find ("note").transform.FindChild ("true_1").gameObject;
-		cha_dung.gameObject.SetActive (true);
-		iTween.MoveTo (cha_dung.gameObject, new Vector3 (-1f, 1.75f, 0), 1);
+		GameObject tick= GameObject.Find ("note").transform.FindChild ("true_1").gameObject;
+		tick.gameObject.SetActive (true);
+		iTween.MoveTo (tick.gameObject, new Vector3 (-1f, 1.75f, 0), 1);
 		
 		Invoke ("a8", 1f);
 	}

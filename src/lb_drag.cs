@@ -159,9 +159,9 @@ public class lb_drag : MonoBehaviour
 	{
 		// GameObject.Find skips inactive objects, so the hidden tick is reached through note's
 		// transform, which also returns inactive children.
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_1").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(-1f,1.75f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_1").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(-1f,1.75f,0f),1f);
 		Invoke("a5" , 1f);
 	}
 	void a5()
@@ -185,9 +185,9 @@ public class lb_drag : MonoBehaviour
 	}
 	void a8()
 	{
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_2").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(0.2f,1.75f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_2").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(0.2f,1.75f,0f),1f);
 		Invoke("a9" , 1f);
 	}
 	void a9()
@@ -210,9 +210,9 @@ public class lb_drag : MonoBehaviour
 	}
 	void a12()
 	{
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_3").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(1.38f,1.8f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_3").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(1.38f,1.8f,0f),1f);
 		Invoke("a13" , 1f);
 	}
 	void a13()
@@ -235,9 +235,9 @@ public class lb_drag : MonoBehaviour
 	}
 	void a16()
 	{
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_4").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(-0.99f,0.81f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_4").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(-0.99f,0.81f,0f),1f);
 		Invoke("a17" , 1f);
 	}
 	void a17()
@@ -260,9 +260,9 @@ public class lb_drag : MonoBehaviour
 	}
 	void a20()
 	{
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_5").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(0.2f,0.82f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_5").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(0.2f,0.82f,0f),1f);
 		Invoke("a21" , 1f);
 	}
 	void a21()
@@ -307,9 +307,9 @@ public class lb_drag : MonoBehaviour
 	}
 	void a24()
 	{
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_6").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(1.36f,0.82f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_6").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(1.36f,0.82f,0f),1f);
 		Invoke("a25" , 1f);
 	}
 	void a25()
@@ -334,9 +334,9 @@ public class lb_drag : MonoBehaviour
 	}
 	void a28()
 	{
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_7").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(-0.97f,-0.2f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_7").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(-0.97f,-0.2f,0f),1f);
 		Invoke("a29" , 1f);
 	}
 	void a29()
@@ -367,9 +367,9 @@ public class lb_drag : MonoBehaviour
 	{
 		// Reuses true_1 at the same slot as a4, so the aerosol step and the tweezers step share
 		// the first tick.
-		GameObject true1 = GameObject.Find("note").transform.FindChild("true_1").gameObject;
-		true1.gameObject.SetActive(true);
-		iTween.MoveTo(true1.gameObject,new Vector3(-1f,1.75f,0f),1f);
+		GameObject tick = GameObject.Find("note").transform.FindChild("true_1").gameObject;
+		tick.gameObject.SetActive(true);
+		iTween.MoveTo(tick.gameObject,new Vector3(-1f,1.75f,0f),1f);
 		Invoke("a33" , 1f);
 	}
 	void a33()
