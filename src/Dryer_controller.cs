@@ -32,10 +32,10 @@ public class Dryer_controller : MonoBehaviour
     {
         if (other.gameObject.tag == collisionName && flag == true)
         {
-            GameObject say = GameObject.Find("say_toc");
-            if (!say.GetComponent<AudioSource>().isPlaying)
+            GameObject soundObject = GameObject.Find("say_toc");
+            if (!soundObject.GetComponent<AudioSource>().isPlaying)
             {
-                say.GetComponent<AudioSource>().Play();
+                soundObject.GetComponent<AudioSource>().Play();
             }
             other.GetComponent<Collider2D>().enabled = false;
             iTween.FadeTo(other.gameObject, 0f, 0.5f);

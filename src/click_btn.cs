@@ -22,8 +22,8 @@ public class click_btn : MonoBehaviour
 	{
 		if (name == "btn_replay") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			// The level load is delayed one second so the click sound can play before the scene
 			// changes.
 			Invoke ("load_lv", 1f);
@@ -31,27 +31,27 @@ public class click_btn : MonoBehaviour
 			// Only the music of the selected pet is paused; the flags are cleared later in
 			// load_lv, after this check has run.
 			if (slectpet.check_elina == true) {
-				GameObject btd_lv= GameObject.Find ("BGM_Meo");
-				btd_lv.GetComponent<AudioSource>().Pause ();
+				GameObject music= GameObject.Find ("BGM_Meo");
+				music.GetComponent<AudioSource>().Pause ();
 			}
 			if (slectpet.check_felix == true) {
-				GameObject btd_lv= GameObject.Find ("BGM_Cho");
-				btd_lv.GetComponent<AudioSource>().Pause ();
+				GameObject music= GameObject.Find ("BGM_Cho");
+				music.GetComponent<AudioSource>().Pause ();
 			}
 			if (slectpet.check_harley == true) {
-				GameObject btd_lv= GameObject.Find ("BGM_Gautruc");
-				btd_lv.GetComponent<AudioSource>().Pause ();
+				GameObject music= GameObject.Find ("BGM_Gautruc");
+				music.GetComponent<AudioSource>().Pause ();
 			}
 			if (slectpet.check_gabby == true) {
-				GameObject btd_lv= GameObject.Find ("BGM_Tho");
-				btd_lv.GetComponent<AudioSource>().Pause ();
+				GameObject music= GameObject.Find ("BGM_Tho");
+				music.GetComponent<AudioSource>().Pause ();
 			}
 		}
 		
 		if (name == "next") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			// The next button disables its own collider so a double click cannot skip a step; a
 			// later stage must enable it again.
 			GetComponent<Collider2D>().enabled = false;
@@ -65,8 +65,8 @@ public class click_btn : MonoBehaviour
 				if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_harley == true ) 
 				{
 					box.NV_controller ("dirty");
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3 (0, 10, 0), 1);
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3 (0, 10, 0), 1);
 					
 					Invoke ("a1", .5f) ;
 				}
@@ -82,8 +82,8 @@ public class click_btn : MonoBehaviour
 				
 				
 					
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3(0, 10, 0) , 1) ;
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3(0, 10, 0) , 1) ;
 				
 					GameObject bg_2 = GameObject.Find ("bg_2");
 					iTween.MoveTo (bg_2.gameObject, new Vector3(-10, 0, 0 ) , 1) ;
@@ -102,8 +102,8 @@ public class click_btn : MonoBehaviour
 			{
 				if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_harley == true || slectpet.check_gabby == true)
 				{
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3 (0, 10, 0), 1);
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3 (0, 10, 0), 1);
 					
 					Invoke ("a2", .5f) ;
 				}
@@ -113,8 +113,8 @@ public class click_btn : MonoBehaviour
 			{
 				if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_harley == true || slectpet.check_gabby == true)
 				{
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3 (0, 10, 0), 1);
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3 (0, 10, 0), 1);
 					
 					Invoke ("a3", .5f) ;
 				}
@@ -124,8 +124,8 @@ public class click_btn : MonoBehaviour
 			{
 				if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_harley == true || slectpet.check_gabby == true)
 				{
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3 (0, 10, 0), 1);
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3 (0, 10, 0), 1);
 					
 					Invoke ("a4", .5f) ;
 				}
@@ -134,8 +134,8 @@ public class click_btn : MonoBehaviour
 			if (check == 5 ) 
 			{
 				if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_harley == true || slectpet.check_gabby == true){
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3 (0, 10, 0), 1);
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3 (0, 10, 0), 1);
 					
 					Invoke ("a5", .5f) ;
 				}
@@ -144,8 +144,8 @@ public class click_btn : MonoBehaviour
 			if (check == 6 ) 
 			{
 				if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_harley == true || slectpet.check_gabby == true){
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3 (0, 10, 0), 1);
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3 (0, 10, 0), 1);
 					
 					Invoke ("a6", .5f) ;
 				}
@@ -154,8 +154,8 @@ public class click_btn : MonoBehaviour
 			if (check == 7 ) 
 			{
 				if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_harley == true || slectpet.check_gabby == true){
-					GameObject ms = GameObject.Find ("note");
-					iTween.MoveTo (ms.gameObject, new Vector3 (0, 10, 0), 1);
+					GameObject note = GameObject.Find ("note");
+					iTween.MoveTo (note.gameObject, new Vector3 (0, 10, 0), 1);
 					
 					Invoke ("a7", .5f) ;
 				}
@@ -166,8 +166,8 @@ public class click_btn : MonoBehaviour
 		
 		if (name == "tien_1") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			
 			GameObject bg_2 = GameObject.Find ("bg_2");
 			iTween.MoveTo (bg_2.gameObject, new Vector3(0, 0, 0 ) , 1) ;
@@ -181,8 +181,8 @@ public class click_btn : MonoBehaviour
 		
 		if (name == "tien_2") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			
 			GameObject bg_3 = GameObject.Find ("bg_3");
 			iTween.MoveTo (bg_3.gameObject, new Vector3(0, 0, 0 ) , 1) ;
@@ -203,8 +203,8 @@ public class click_btn : MonoBehaviour
 
 		if (name == "tien_3") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			
 			GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
 			iTween.FadeTo (bong_lau, 0, 1);
@@ -240,8 +240,8 @@ public class click_btn : MonoBehaviour
 		
 		if (name == "btn_show") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			
 			// show_1 swaps the dressing icons for the end buttons just before show_2 plays the
 			// pet's sound a little later.
@@ -263,8 +263,8 @@ public class click_btn : MonoBehaviour
 	{
 		
 		Application.LoadLevel ("Title") ;
-		GameObject svp = GameObject.FindGameObjectWithTag ("music");
-		svp.GetComponent<AudioSource>().Play ();
+		GameObject music = GameObject.FindGameObjectWithTag ("music");
+		music.GetComponent<AudioSource>().Play ();
 		
 		slectpet.check_elina = false;
 		slectpet.check_felix = false;
@@ -329,10 +329,10 @@ public class click_btn : MonoBehaviour
 		
 		box.icon_controller ("dryer");
 		if (slectpet.check_elina == true || slectpet.check_felix == true || slectpet.check_gabby == true || slectpet.check_harley == true){
-			GameObject boi = GameObject.Find ("a").transform.FindChild ("water").gameObject;
+			GameObject water = GameObject.Find ("a").transform.FindChild ("water").gameObject;
 			// Every child under water gets its collider turned on, so adding or removing drops
 			// needs no code change.
-			foreach (Transform child in boi.transform) 
+			foreach (Transform child in water.transform) 
 			{
 				child.GetComponent<Collider2D>().enabled =true;
 			}
@@ -483,8 +483,8 @@ public class click_btn : MonoBehaviour
 	
 	void music_dc()
 	{
-		GameObject cong = GameObject.Find ("cong_cu_bay_vao");
-		cong.GetComponent<AudioSource>().Play ();
+		GameObject soundObject = GameObject.Find ("cong_cu_bay_vao");
+		soundObject.GetComponent<AudioSource>().Play ();
 	}
 	
 	void show_1()

@@ -13,7 +13,7 @@ public class close_ads : MonoBehaviour {
 	}
 	void OnMouseDown(){
 		// Find returns only active objects, so www must be active when clicked.
-		GameObject b = GameObject.Find("www");
-		b.SetActive(false);
+		GameObject www = GameObject.Find("www");
+		www.SetActive(false);
 	}
 }

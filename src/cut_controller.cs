@@ -22,8 +22,8 @@ public class cut_controller : MonoBehaviour
 	{
 		if (other.name == "ball") 
 		{
-			GameObject svp = GameObject.Find ("boi_thuoc");
-			svp.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("boi_thuoc");
+			soundObject.GetComponent<AudioSource>().Play ();
 			
 			// Each touch of the ball adds 0.1 to the shared static progress aa; ten touches reach
 			// 1, and then aa goes back to 0 for the soap.
@@ -71,8 +71,8 @@ public class cut_controller : MonoBehaviour
 		
 		if (other.name == "princer_1") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			box.collider_controller_false ("bong_lau");
 			
 			box.NV_controller ("princer_h_1");
@@ -83,8 +83,8 @@ public class cut_controller : MonoBehaviour
 		
 		if (other.name == "princer_2") 
 		{
-			GameObject skhac = GameObject.Find ("normal_button");
-			skhac.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("normal_button");
+			soundObject.GetComponent<AudioSource>().Play ();
 			box.collider_controller_false ("bong_lau");
 			
 			box.NV_controller ("princer_h_2");
@@ -107,8 +107,8 @@ public class cut_controller : MonoBehaviour
 		
 		if (other.name == "tape") 
 		{
-			GameObject svp = GameObject.Find ("bang_vet_thuong");
-			svp.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("bang_vet_thuong");
+			soundObject.GetComponent<AudioSource>().Play ();
 			box.collider_controller_false ("bong_lau");
 			
 			box.NV_controller ("adhesive_plaster");
@@ -170,8 +170,8 @@ public class cut_controller : MonoBehaviour
 	
 	void a6()
 	{
-		GameObject ev_nut = GameObject.Find ("note");
-		iTween.MoveTo (ev_nut.gameObject, new Vector3 (0, 0, 0), 1);
+		GameObject note = GameObject.Find ("note");
+		iTween.MoveTo (note.gameObject, new Vector3 (0, 0, 0), 1);
 		
 		Invoke ("a7", 1.5f);
 	}

@@ -26,8 +26,8 @@ public class cut_nail : MonoBehaviour
 	{
 		if (other.name == "nail_cat_df_0") 
 		{
-			GameObject svp = GameObject.Find ("cat_mong");
-			svp.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("cat_mong");
+			soundObject.GetComponent<AudioSource>().Play ();
 			check_cut ++;
 			// The nail's collider is disabled so the same nail cannot be counted twice.
 			other.GetComponent<Collider2D>().enabled =false;
@@ -40,8 +40,8 @@ public class cut_nail : MonoBehaviour
 		
 		if (other.name == "nail_cat_df_1") 
 		{
-			GameObject svp = GameObject.Find ("cat_mong");
-			svp.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("cat_mong");
+			soundObject.GetComponent<AudioSource>().Play ();
 			check_cut ++;
 			other.GetComponent<Collider2D>().enabled =false;
 			Invoke ("dang_2", 0.3f);
@@ -52,8 +52,8 @@ public class cut_nail : MonoBehaviour
 		
 		if (other.name == "nail_cat_df_2") 
 		{
-			GameObject svp = GameObject.Find ("cat_mong");
-			svp.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("cat_mong");
+			soundObject.GetComponent<AudioSource>().Play ();
 			check_cut ++;
 			other.GetComponent<Collider2D>().enabled =false;
 			Invoke ("dang_3", 0.3f);
@@ -64,8 +64,8 @@ public class cut_nail : MonoBehaviour
 		
 		if (other.name == "nail_cat_df_3") 
 		{
-			GameObject svp = GameObject.Find ("cat_mong");
-			svp.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("cat_mong");
+			soundObject.GetComponent<AudioSource>().Play ();
 			check_cut ++;
 			other.GetComponent<Collider2D>().enabled =false;
 			Invoke ("dang_4", 0.3f);

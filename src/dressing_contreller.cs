@@ -33,8 +33,8 @@ public class dressing_contreller : MonoBehaviour
 		
 		if (other.name == "bump") 
 		{
-			GameObject svp = GameObject.Find ("bang_vet_thuong");
-			svp.GetComponent<AudioSource>().Play ();
+			GameObject soundObject = GameObject.Find ("bang_vet_thuong");
+			soundObject.GetComponent<AudioSource>().Play ();
 			box.collider_controller_false ("bong_lau");
 			
 			box.NV_controller ("bump_h");

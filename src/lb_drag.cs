@@ -100,8 +100,8 @@ public class lb_drag : MonoBehaviour
 		// dog goes to aerosol. With no matching flag, only Time and the scanner icon are hidden.
 		box.NV_controller_false("Time");
 		box.icon_controller_false("scanner");
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		if(slectpet.check_elina == true)
 		{
 			box.NV_controller("catch_bugs_cat");
@@ -143,8 +143,8 @@ public class lb_drag : MonoBehaviour
 			box.NV_controller_false("catch_bugs_bears");
 		}
 		box.icon_controller_false("Princers");
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		// Timeline from a2: note at +1.5 s, tick at +3 s, "next" at +4 s. That is 5 s after the
 		// release.
 		Invoke("a3",1.5f); 
@@ -172,8 +172,8 @@ public class lb_drag : MonoBehaviour
 	//3 // xà phòng
 	void a6()
 	{
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("soap");
 		Invoke("a7",1f); 
 	}
@@ -197,8 +197,8 @@ public class lb_drag : MonoBehaviour
 	//4 // xịt nước
 	void a10()
 	{
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("shower");
 		Invoke("a11",1f); 
 	}
@@ -222,8 +222,8 @@ public class lb_drag : MonoBehaviour
 	//5// sấy khô
 	void a14()
 	{
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("dryer");
 		Invoke("a15",1f); 
 	}
@@ -247,8 +247,8 @@ public class lb_drag : MonoBehaviour
 	//6 // cạo hông
 	void a18()
 	{
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("card");
 		Invoke("a19",1f); 
 	}
@@ -272,8 +272,8 @@ public class lb_drag : MonoBehaviour
 	//7 // đánh răng
 	void a22()
 	{
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("brush");
 		// Each pet hides its own object, and toothpaste is hidden for every pet. If no flag is
 		// set, both stay visible.
@@ -319,8 +319,8 @@ public class lb_drag : MonoBehaviour
 	//8 // đánh vòng
 	void a26()
 	{
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		box.icon_controller_false("princer_cut");
 		// circle_cat is hidden whatever pet was chosen.
 		box.NV_controller_false("circle_cat");
@@ -346,8 +346,8 @@ public class lb_drag : MonoBehaviour
 	//9 // diệt bọ
 	void a30()
 	{
-		GameObject tre = GameObject.Find("cong_cu_bay_ra");
-		tre.GetComponent<AudioSource>().Play();
+		GameObject soundObject = GameObject.Find("cong_cu_bay_ra");
+		soundObject.GetComponent<AudioSource>().Play();
 		if (slectpet.check_felix == true)
 		{
 			// Only the dog was shown catch_bugs_dog in a1.

@@ -17,13 +17,13 @@ public class like_and_rate : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown(){
 		if (this.name == "btn_like"){
-			GameObject tre = GameObject.Find("normal_button");
-			tre.GetComponent<AudioSource>().Play();
+			GameObject soundObject = GameObject.Find("normal_button");
+			soundObject.GetComponent<AudioSource>().Play();
 			Application.OpenURL ("https://www.facebook.com/examplepetstudio?fref=ts");
 		}
 		if (this.name == "btn_rate"){
-			GameObject tre = GameObject.Find("normal_button");
-			tre.GetComponent<AudioSource>().Play();
+			GameObject soundObject = GameObject.Find("normal_button");
+			soundObject.GetComponent<AudioSource>().Play();
 			Application.OpenURL ("https://play.google.com/store/apps/details?id=com.example.AliceWashPets");
 		}
 	}

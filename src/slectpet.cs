@@ -26,30 +26,30 @@ public class slectpet : MonoBehaviour {
 		if(this.name == "select_gabby")
 		{
 			check_gabby = true;
-			GameObject anh2 = GameObject.Find("intro_Tho");
-			anh2.GetComponent<AudioSource>().Play();
+			GameObject soundObject = GameObject.Find("intro_Tho");
+			soundObject.GetComponent<AudioSource>().Play();
 			// The scene loads 1 s later so the intro sound can start. Setting the flag before or
 			// after Invoke is equivalent, since a1 runs later.
 			Invoke("a1",1f);
 		}
 		if(this.name == "select_elina")
 		{
-			GameObject anh5 = GameObject.Find("intro_Meo");
-			anh5.GetComponent<AudioSource>().Play();
+			GameObject soundObject = GameObject.Find("intro_Meo");
+			soundObject.GetComponent<AudioSource>().Play();
 			Invoke("a1",1f);
 			check_elina = true;
 		}
 		if(this.name == "select_felix")
 		{
-			GameObject anh11 = GameObject.Find("intro_Cho");
-			anh11.GetComponent<AudioSource>().Play();
+			GameObject soundObject = GameObject.Find("intro_Cho");
+			soundObject.GetComponent<AudioSource>().Play();
 			Invoke("a1",1f);
 			check_felix = true;
 		}
 		if(this.name == "select_harley")
 		{
-			GameObject anh13 = GameObject.Find("intro_Panda");
-			anh13.GetComponent<AudioSource>().Play();
+			GameObject soundObject = GameObject.Find("intro_Panda");
+			soundObject.GetComponent<AudioSource>().Play();
 			Invoke("a1",1f);
 			check_harley = true;
 		}
