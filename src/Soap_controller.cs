@@ -16,8 +16,8 @@ public class Soap_controller : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Soap raises the shared aa by 0.1 per bubble contact. The bubbles fade in to 0.3, 0.6 and 0.9
-	/// at aa 0.2, 0.5 and 0.8.
+	/// Soap raises the shared progress by 0.1 per bubble contact. The bubbles fade in to 0.3, 0.6 and
+	/// 0.9 at progress 0.2, 0.5 and 0.8.
 	/// </summary>
 	void OnTriggerEnter2D(Collider2D other){
 
@@ -26,27 +26,27 @@ public class Soap_controller : MonoBehaviour {
 		GameObject soundObject = GameObject.Find ("xa_phong");
 		soundObject.GetComponent<AudioSource> ().Play ();
 		
-		Spa_controller.aa +=0.1f;
-		Debug.Log (Spa_controller.aa);
+		Spa_controller.progress +=0.1f;
+		Debug.Log (Spa_controller.progress);
 		
-		// aa is clamped at 1 and both colliders stop, leaving the bubbles fully shown for the
+		// progress is clamped at 1 and both colliders stop, leaving the bubbles fully shown for the
 		// shower to lower.
-		if(Spa_controller.aa >= 1f){
-			Spa_controller.aa = 1f;
+		if(Spa_controller.progress >= 1f){
+			Spa_controller.progress = 1f;
 			this.GetComponent<Collider2D> ().enabled = false;
 			other.GetComponent<Collider2D> ().enabled = false;
 			iTween.FadeTo (other.gameObject, 1f, 1f);
 		}
 
-		if(Mathf.Approximately (Spa_controller.aa, 0.2f)){
+		if(Mathf.Approximately (Spa_controller.progress, 0.2f)){
 			iTween.FadeTo (other.gameObject, 0.3f, 1f);
 		}
 
-		if(Mathf.Approximately (Spa_controller.aa, 0.5f)){
+		if(Mathf.Approximately (Spa_controller.progress, 0.5f)){
 			iTween.FadeTo (other.gameObject, 0.6f, 1f);
 		}
 
-		if(Mathf.Approximately (Spa_controller.aa, 0.8f)){
+		if(Mathf.Approximately (Spa_controller.progress, 0.8f)){
 			iTween.FadeTo (other.gameObject, 0.9f, 1f);
 		}
 

@@ -12,10 +12,10 @@ public class Spa_controller : MonoBehaviour {
 	public GameObject[] collider;
 	public GameObject[] color;
 	/// <summary>
-	/// aa is shared progress: soap and brush raise it to 1, and the shower lowers it to 0. It is
-	/// static, so it outlives this object, and Start resets it along with time.
+	/// progress is shared: soap and brush raise it to 1, and the shower lowers it to 0. It is static,
+	/// so it outlives this object, and Start resets it along with time.
 	/// </summary>
-	public static float aa;
+	public static float progress;
 	public static float time;
 	public GameObject time_1;
 
@@ -28,7 +28,7 @@ public class Spa_controller : MonoBehaviour {
 	}
 
 	void Start () {
-		aa = 0f;
+		progress = 0f;
 		time = 0f;
 
 	 	time_1= GameObject.Find ("b").transform.FindChild ("Time").transform.FindChild("time_1").gameObject;
@@ -215,9 +215,9 @@ public class Spa_controller : MonoBehaviour {
 			
 			if(obj.name == name){
 				
-				// The target alpha is the current aa, so the result depends on soap or brush
+				// The target alpha is the current progress, so the result depends on soap or brush
 				// progress at the time of the call.
-				iTween.FadeTo(obj.gameObject,aa,1f);
+				iTween.FadeTo(obj.gameObject,progress,1f);
 				
 			}
 			

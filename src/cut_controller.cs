@@ -25,13 +25,13 @@ public class cut_controller : MonoBehaviour
 			GameObject soundObject = GameObject.Find ("boi_thuoc");
 			soundObject.GetComponent<AudioSource>().Play ();
 			
-			// Each touch of the ball adds 0.1 to the shared static progress aa; ten touches reach
-			// 1, and then aa goes back to 0 for the soap.
-			Spa_controller.aa += 0.1f;
-			Debug.Log (Spa_controller.aa);
-			if (Spa_controller.aa >= 1) 
+			// Each touch of the ball adds 0.1 to the shared static progress; ten touches reach 1, and
+			// then progress goes back to 0 for the soap.
+			Spa_controller.progress += 0.1f;
+			Debug.Log (Spa_controller.progress);
+			if (Spa_controller.progress >= 1) 
 			{
-				Spa_controller.aa = 0f;
+				Spa_controller.progress = 0f;
 				
 				GetComponent<Collider2D>().enabled =false;
 				other.GetComponent<Collider2D>().enabled =false;
@@ -42,17 +42,17 @@ public class cut_controller : MonoBehaviour
 				Invoke ("a1", 1f);
 			}
 			
-			if (Mathf.Approximately (Spa_controller.aa, .2f)) 
+			if (Mathf.Approximately (Spa_controller.progress, .2f)) 
 			{
 				GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
 				iTween.FadeTo (bong_lau, 0.3f, 1);
 			}
-			if (Mathf.Approximately (Spa_controller.aa, .5f)) 
+			if (Mathf.Approximately (Spa_controller.progress, .5f)) 
 			{
 				GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
 				iTween.FadeTo (bong_lau, 0.6f, 1);
 			}
-			if (Mathf.Approximately (Spa_controller.aa, .8f)) 
+			if (Mathf.Approximately (Spa_controller.progress, .8f)) 
 			{
 				GameObject bong_lau = GameObject.Find ("bg_2").transform.FindChild ("bong_lau").gameObject;
 				iTween.FadeTo (bong_lau, 0.9f, 1);

@@ -61,13 +61,13 @@ public class lb_drag : MonoBehaviour
 		{
 			Invoke("a2",1f);
 		}
-		// Soap and brush need aa at 1 or more, while shower needs 0 or less. One value of aa never
-		// qualifies both soap and shower.
-		if(this.name == "soap" && Spa_controller.aa >= 1) // xa phong
+		// Soap and brush need progress at 1 or more, while shower needs 0 or less. One value of
+		// progress never qualifies both soap and shower.
+		if(this.name == "soap" && Spa_controller.progress >= 1) // xa phong
 		{
 			Invoke("a6",1f);
 		}
-        if (this.name == "shower" && Spa_controller.aa <= 0) // xit nuoc
+        if (this.name == "shower" && Spa_controller.progress <= 0) // xit nuoc
 		{
 			Invoke("a10",1f);
 		}
@@ -79,7 +79,7 @@ public class lb_drag : MonoBehaviour
 		{
 			Invoke("a18",1f);
 		}
-		if(this.name == "brush" && Spa_controller.aa >= 1 ) // đánh răng
+		if(this.name == "brush" && Spa_controller.progress >= 1 ) // đánh răng
 		{
 			Invoke("a22",1f);
 		}

@@ -115,7 +115,7 @@ public class JobTests : Play
 	{
 		FirstStep("elina");
 		Next("elina", 1, 1);
-		Assert.Equal(1f, Spa_controller.aa);
+		Assert.Equal(1f, Spa_controller.progress);
 		Assert.Equal(1f, Alpha("bubbler_cat"));
 		Done("true_2");
 	}
@@ -160,7 +160,7 @@ public class JobTests : Play
 		Engine.Release();
 		Assert.False(Shown("voi_nuoc"));
 		Do("drag shower bubbler_cat 10", "wait 5");
-		Assert.Equal(0f, Spa_controller.aa);
+		Assert.Equal(0f, Spa_controller.progress);
 		Assert.Equal(0f, Alpha("dirty"));
 		Assert.Equal(1f, Alpha("water"));
 		Done("true_3");
@@ -315,7 +315,7 @@ public class JobTests : Play
 		Assert.False(Shown("true_2"));
 		Do("send box foliage_controller Time");
 		At("Time", 0f, 0f);
-		Spa_controller.aa = 0.5f;
+		Spa_controller.progress = 0.5f;
 		Do("send box bold_color water", "wait 1.1");
 		Assert.Equal(0.5f, Alpha("drop_1"), 2);
 	}
