@@ -8,7 +8,7 @@ public class Dryer_controller : MonoBehaviour
     public string collisionName;
     public GameObject[] listObj;
     public bool flag = true;
-    bool flag1 = false;
+    bool colliderOff = false;
 
     public Spa_controller box;
 
@@ -21,10 +21,10 @@ public class Dryer_controller : MonoBehaviour
 
     void Update()
     {
-        if (!flag1 && count == 0)
+        if (!colliderOff && count == 0)
         {
             this.GetComponent<Collider2D>().enabled = false;
-            flag1 = true;
+            colliderOff = true;
         }
     }
 

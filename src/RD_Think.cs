@@ -4,7 +4,7 @@ using UnityEngine;
 public class RD_Think : MonoBehaviour {
 
 	private int count_rd;
-	private int _rd;
+	private int chosen;
 	public List<GameObject> Think = new List<GameObject>();
 	public RD_Think()
 	{
@@ -32,13 +32,13 @@ public class RD_Think : MonoBehaviour {
 		if(num.Count >= Think.Count)
 			num.Clear();
 		do{
-			_rd = Random.Range(0,Think.Count);
-		}while(num.Contains(_rd));
-			num.Add(_rd);
+			chosen = Random.Range(0,Think.Count);
+		}while(num.Contains(chosen));
+			num.Add(chosen);
 			
 		for(int q = 0;q<Think.Count;q++)
 		{
-			if(q==_rd)
+			if(q==chosen)
 				{
 					Think[q].SetActive(true);
 				}

@@ -11,13 +11,13 @@ public class hieuung_button : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-		StartCoroutine(WaitAndShoot());
+		StartCoroutine(Pop());
 	}
 
 	/// <summary>
 	/// A quick scale pop on click; the wait that follows has nothing after it.
 	/// </summary>
-	IEnumerator WaitAndShoot()
+	IEnumerator Pop()
 	{
 		iTween.ScaleFrom (gameObject, new Vector3 (0.3f, 0.3f, 0), 0.2f);
 		
