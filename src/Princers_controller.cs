@@ -8,10 +8,6 @@ public class Princers_controller : MonoBehaviour {
 	
 	public Spa_controller box;
 
-	public Princers_controller()
-	{
-	}
-
 	void Start () {
 		box = GameObject.Find ("box").GetComponent<Spa_controller> ();
 	}

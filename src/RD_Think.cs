@@ -6,10 +6,6 @@ public class RD_Think : MonoBehaviour {
 	private int count_rd;
 	private int chosen;
 	public List<GameObject> Think = new List<GameObject>();
-	public RD_Think()
-	{
-	}
-
 
 	/// <summary>
 	/// Static, so the indices already shown are shared by every RD_Think. Once it holds every

@@ -3,10 +3,6 @@ using UnityEngine;
 public class Shower_controller : MonoBehaviour {
 	public Spa_controller box;
 
-	public Shower_controller()
-	{
-	}
-
 	void Start () {
 		box = GameObject.Find ("box").GetComponent<Spa_controller> ();
 	}

@@ -3,10 +3,6 @@ using UnityEngine;
 public class Soap_controller : MonoBehaviour {
 	public Spa_controller box;
 
-	public Soap_controller()
-	{
-	}
-
 	void Start () {
 		box = GameObject.Find ("box").GetComponent<Spa_controller> ();
 	}

@@ -19,10 +19,6 @@ public class Spa_controller : MonoBehaviour {
 	public static float time;
 	public GameObject time_1;
 
-	public Spa_controller()
-	{
-	}
-
 	void Awake () {
 
 	}

@@ -10,10 +10,6 @@ public class aerosol_controller : MonoBehaviour {
 	/// Static and reset in Start. It counts sprayed germs, five in all.
 	/// </summary>
 	static public int check;
-	public aerosol_controller()
-	{
-	}
-
 	void Start () {
 		 box = GameObject.Find ("box").GetComponent<Spa_controller> ();
 		 check = 0;

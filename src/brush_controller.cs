@@ -3,9 +3,6 @@ using UnityEngine;
 public class brush_controller : MonoBehaviour {
 	public Spa_controller box;
 
-	public brush_controller()
-	{
-	}
 	void Start () {
 		box = GameObject.Find ("box").GetComponent<Spa_controller> ();
 	}

@@ -6,10 +6,6 @@ using UnityEngine;
 public class check_nv : MonoBehaviour {
 	public Spa_controller box;
 
-	public check_nv()
-	{
-	}
-
 	/// <summary>
 	/// This runs in Awake so that these layers are already transparent when any Start shows the
 	/// pet.
